@@ -1,0 +1,57 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+/// <summary>
+/// Put on enemy bullets. Every player hit takes 5 health, sets off the red damage flash and shrinks
+/// the health bar.
+/// </summary>
+public class bulletdestroy : MonoBehaviour {
+	public static int health = 100;
+
+
+	// Update is called once per frame
+	public static int dama;
+	void Update () {
+		// Calling this every frame just keeps pushing the 2-second lifetime destroy; the first one
+		// scheduled removes the bullet.
+		Destroy (gameObject, 2);
+	}
+
+
+
+		
+	void OnTriggerEnter(Collider col){
+		if (col.gameObject.tag == "player") {
+			var dam = GameObject.Find ("Damage");
+			Debug.Log("playe");
+			dama++;
+			health = health - 5;
+
+			if (dam) {
+				dam.GetComponent<RawImage> ().enabled = true;
+				// Random alpha makes each flash a different strength.
+				dam.GetComponent<RawImage> ().color = new Color (1, 1, 1, Random.Range (0.333333f, 0.745098f));
+				StartCoroutine ("delay1");
+			}
+			var vo = GameObject.Find ("Scrollbar");
+			if(vo){
+				vo.GetComponent<Scrollbar>().size-=(0.05f);
+			}
+			}
+	
+			
+	}
+
+	/// <summary>
+	/// Hides the flash after half a second. The bullet is destroyed two seconds after it spawns, so
+	/// this coroutine finishes before that.
+	/// </summary>
+	IEnumerator delay1(){
+		yield return new WaitForSeconds (0.5f);
+		var dm = GameObject.Find ("Damage");
+		if (dm) {
+			dm.GetComponent<RawImage> ().enabled = false;
+		}
+	}
+}

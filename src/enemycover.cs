@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class enemycover : MonoBehaviour
+{
+	public Transform point;
+	public Transform point2;
+	
+	void Start () 
+	{
+
+	}
+
+	void Update ()
+	{
+		Transform ox = GameObject.Find("Enemylk").transform;
+		// Runs only while Enemylk sits on point, stepping one unit per second toward point2.
+		if(ox.transform.position == point.transform.position)
+		{
+			ox.transform.position = Vector3.MoveTowards(transform.position,point2.position,1 * Time.deltaTime);
+		}
+	}	
+}
