@@ -66,7 +66,6 @@ public class board : MonoBehaviour {
 		playerbullet.boss = 0;
 		change_death.killed = 0;
 		death_change.killed = 0;
-		soldier_dead.killed = 0;
 		bossdead.boss = 0;
 
 		killcount = 0;
@@ -93,11 +92,11 @@ public class board : MonoBehaviour {
 
 		// The same total goes to all three labels so the game-over and level-complete panels show
 		// the final count.
-		killed.text = "" + ( playerbullet.killed +  soldier_dead.killed + bossdead.boss +  soldier_death.killed);
-		gameover.text = "" + ( playerbullet.killed +  soldier_dead.killed + bossdead.boss +  soldier_death.killed);
-		levelcomplited.text = "" + ( playerbullet.killed +  soldier_dead.killed + bossdead.boss +  soldier_death.killed);
+		killed.text = "" + ( playerbullet.killed +  change_death.killed + bossdead.boss +  death_change.killed);
+		gameover.text = "" + ( playerbullet.killed +  change_death.killed + bossdead.boss +  death_change.killed);
+		levelcomplited.text = "" + ( playerbullet.killed +  change_death.killed + bossdead.boss +  death_change.killed);
 
-		killcount = playerbullet.killed +  soldier_dead.killed + bossdead.boss +  soldier_death.killed;
+		killcount = playerbullet.killed +  change_death.killed + bossdead.boss +  death_change.killed;
 
 		level = PlayerPrefs.GetInt ("level");
 

@@ -11,8 +11,7 @@ public class change_death : MonoBehaviour {
 	private Transform disablecol;
 
 	/// <summary>
-	/// Static counter reset by board.Start. board's kill total does not add it in, so these kills
-	/// never reach the thresholds.
+	/// Static counter reset by board.Start and added into board's kill total.
 	/// </summary>
 	public static int killed;
 

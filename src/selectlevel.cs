@@ -695,6 +695,7 @@ public class selectlevel : MonoBehaviour
                 dr.Start();
                 br.Start();
                 bz.Start();
+                levelcomplete.active = false;
 
                         break;
 
@@ -1108,6 +1109,7 @@ public class selectlevel : MonoBehaviour
                 PlayerPrefs.Save();
                 pp.Start();
                 dr.Start();
+                br.Start();
                 bz.Start();
                 pause.active = false;
 
