@@ -80,7 +80,7 @@ public static class GameScene
 		Make("Ads").AddComponent<GoogleMobileAdsDemoScript>();
 
 		Canvas choose = Canvas("ChooseLevel", true), play = Canvas("PlayArea", false), over = Canvas("GameOver", false),
-			complete = Canvas("LevelComplete", false), pause = Canvas("Pause", false);
+			complete = Canvas("LevelComplete", false), pause = Canvas("PauseMenu", false);
 
 		var player = Make("Player", "player", null, 611.1f, 15.9f, 87.8f);
 		var pp = player.AddComponent<playerposition>();
