@@ -201,7 +201,7 @@ public class JobTests
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
 		var ads = GoogleMobileAdsDemoScript.Instance;
-		Assert.True(Game.Tap("Home"));
+		Assert.DoesNotContain("HandleAdLoaded", Printed(() => Assert.True(Game.Tap("Home"))));
 		Assert.True(On("ChooseLevel"));
 		Assert.False(On("PlayArea"));
 		Assert.Equal(1, Count("Ads"));
@@ -387,7 +387,7 @@ public class JobTests
 		Game.Wait(2);
 		Assert.True(Vector3.Distance(soldier.position, target) < before - 3);
 		Vector3 toPlayer = Game.Find("Player").transform.position - soldier.position;
-		Assert.Equal((Math.Atan2(toPlayer.x, toPlayer.z) * 180 / Math.PI + 360) % 360, soldier.eulerAngles.y, 0);
+		Assert.InRange((Math.Atan2(toPlayer.x, toPlayer.z) * 180 / Math.PI + 360) % 360 - soldier.eulerAngles.y, -0.5, 0.5);
 	}
 
 	[Fact]

@@ -53,13 +53,14 @@ namespace UnityEngine
 			Input.touches.Clear();
 		}
 
-		/// <summary>One frame of dt seconds: Awake, Start, FixedUpdate, Update, coroutines, LateUpdate, then the due destroys.</summary>
+		/// <summary>One frame of dt seconds: Awake, Start, FixedUpdate, Update, coroutines, LateUpdate; due destroys after Awake and at the end.</summary>
 		public static void Step(float dt)
 		{
 			frame++;
 			Time.deltaTime = dt * Time.timeScale;
 			time += Time.deltaTime;
 			foreach (MonoBehaviour b in Behaviours<MonoBehaviour>()) Wake(b);
+			Reap();
 			foreach (MonoBehaviour b in Behaviours<MonoBehaviour>()) {
 				if (b.enabled && !b.started && b.Alive) { b.started = true; Invoke(b, "Start"); }
 			}
@@ -75,6 +76,12 @@ namespace UnityEngine
 				else if (time >= r.next) { r.next += r.rate; Invoke(r.owner, r.method); }
 			}
 			Run("LateUpdate");
+			Reap();
+		}
+
+		// Removes what is due; also before Start, so what destroys itself in Awake never starts.
+		static void Reap()
+		{
 			foreach (var d in doomed.Where(d => d.Value <= time).ToList()) {
 				doomed.Remove(d.Key);
 				Remove(d.Key);
