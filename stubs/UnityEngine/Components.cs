@@ -72,7 +72,7 @@ namespace UnityEngine
 			Vector3 d = direction * (1 / direction.magnitude);
 			float best = maxDistance;
 			bool hit = false;
-			foreach (GameObject g in Host.scene.Where(g => g.Alive && g.activeInHierarchy)) {
+			foreach (GameObject g in GameObject.Live()) {
 				foreach (BoxCollider box in g.components.OfType<BoxCollider>().Where(b => b.enabled)) {
 					float near = Entry(origin, d, g.transform.position, box.size);
 					if (near > 0 && near <= best) {

@@ -90,7 +90,7 @@ namespace UnityEngine
 
 		static List<T> Behaviours<T>() where T : Behaviour
 		{
-			return scene.Where(g => g.Alive && g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
+			return GameObject.Live().SelectMany(g => g.components.OfType<T>()).ToList();
 		}
 
 		static void Wake(MonoBehaviour b)

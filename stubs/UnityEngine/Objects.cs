@@ -72,7 +72,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		static IEnumerable<GameObject> Live()
+		internal static IEnumerable<GameObject> Live()
 		{
 			return Host.scene.Where(g => g.Alive && g.activeInHierarchy);
 		}
