@@ -156,8 +156,9 @@ public static class GameScene
 			sl.Level9, sl.Level10, sl.Level11, sl.Level12, sl.Level13, sl.Level14, sl.Level15 };
 		for (int i = 0; i < 15; i++) {
 			sl.level_bt[i] = Button("Level" + (i + 1), choose, starts[i]);
-			sl.level_bt[i].interactable = false;
+			sl.level_bt[i].interactable = i == 0;
 			sl.lock_level[i] = Make<RawImage>("Lock" + (i + 1), choose);
+			sl.lock_level[i].enabled = i > 0;
 		}
 		Button("Privacy", choose, br.polly);
 		Button("RestartGameOver", over, () => { sl.restart_bt_gameover(); br.interactable(); });
@@ -186,7 +187,7 @@ public static class GameScene
 		Make("waypoint2", "Untagged", null, 300, 4, 175);
 		Make("waypoint3", "Untagged", null, 350, 4, 40);
 		Make("waypoint4", "Untagged", null, 350, 4, 100);
-		var patrol1 = Make("Patrol1", "Untagged", null, 300, 4, 150);
+		var patrol1 = Make("Patrol1", "Untagged", null, 300, 4, 148);
 		patrol1.AddComponent<NavMeshAgent>();
 		patrol1.AddComponent<navmeshsample>();
 		var patrol2 = Make("Patrol2", "Untagged", null, 350, 4, 60);

@@ -64,10 +64,12 @@ public class JobTests
 			Assert.Equal(i <= 3, Interactable("Level" + i));
 			Assert.Equal(i > 3, Game.Find<RawImage>("Lock" + i).enabled);
 		}
-		Begin("levelcomplited=15");
-		for (int i = 1; i <= 15; i++) {
-			Assert.False(Interactable("Level" + i));
-			Assert.True(Game.Find<RawImage>("Lock" + i).enabled);
+		foreach (string prefs in new[] { "", "levelcomplited=15" }) {
+			Begin(prefs);
+			for (int i = 1; i <= 15; i++) {
+				Assert.Equal(i == 1, Interactable("Level" + i));
+				Assert.Equal(i > 1, Game.Find<RawImage>("Lock" + i).enabled);
+			}
 		}
 	}
 
