@@ -122,13 +122,13 @@ public static class Game
 		o.Add("player at " + player.position + " facing " + player.eulerAngles + ", view " + normal.transform.eulerAngles);
 		o.Add("NormalCam fov " + normal.fieldOfView + (normal.enabled ? " on" : " off") + ", BuletFolowCam fov " + follow.fieldOfView + (follow.enabled ? " on" : " off")
 			+ ", scope " + (Find<RawImage>("Scope").texture ? Find<RawImage>("Scope").texture.name : "none"));
-		var muzzle = Find("Muzzle");
-		o.Add("muzzle flash " + (muzzle.GetComponent<Renderer>().enabled ? "on" : "off") + ", light " + (muzzle.GetComponent<Light>().enabled ? "on" : "off") + ", BuletFolowCam at " + follow.transform.position);
+		o.Add("muzzle flash " + (Find<Renderer>("Muzzle").enabled ? "on" : "off") + ", light " + (Find<Light>("Muzzle").enabled ? "on" : "off") + ", BuletFolowCam at " + follow.transform.position);
 		o.Add("overlays shown: " + Names<RawImage>((g, r) => new[] { "Indicator", "Indicator2", "ChangeGunImage", "Sight", "Aim" }.Contains(g.name) && r.enabled));
 		o.Add("moving: " + string.Join(", ", new[] { "Soldier", "Patrol1", "Patrol2", "Clamp", "Enemylk" }.Select(n => n + " " + Find(n).transform.position)
 			.Concat(objects.Where(g => g.name == "HelicopterPrefab(Clone)").Select(g => "helicopter " + g.transform.position))));
 		o.Add("angles: " + string.Join(", ", new[] { "Rotor", "TailRotor", "Plane" }.Select(n => n + " " + Find(n).transform.eulerAngles)));
-		o.Add("explosions " + objects.Count(g => g.name == "explosion_2(Clone)") + ", bullet holes " + objects.Count(g => g.name == "Decal(Clone)") + ", wrecks " + objects.Count(g => g.name == "Wreck(Clone)"));
+		int Count(string name) { return objects.Count(g => g.name == name + "(Clone)"); }
+		o.Add("explosions " + Count("explosion_2") + ", bullet holes " + Count("Decal") + ", wrecks " + Count("Wreck"));
 		Vector2 bg = Find<RectTransform>("Background").sizeDelta, bt = Find<RectTransform>("ScaledButton").sizeDelta;
 		o.Add("Background " + bg.x.ToString("0.##") + " x " + bg.y.ToString("0.##") + ", ScaledButton " + bt.x.ToString("0.##") + " x " + bt.y.ToString("0.##"));
 		o.Add("banners shown: " + string.Join(" ", BannerView.All.Where(b => b.Shown).Select(b => b.Position)));
