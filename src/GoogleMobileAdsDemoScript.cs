@@ -246,6 +246,8 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     public void HandleInterstitialClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleInterstitialClosed event received");
+        // An interstitial shows once: request the closed one again.
+        if (sender == interstitial) RequestInterstitial(); else RequestInterstitialVideo();
     }
     public void HandleInterstitialLeftApplication(object sender, EventArgs args)
     {

@@ -256,10 +256,8 @@ public class board : MonoBehaviour {
 					Destroy (target.gameObject);
 				}
 				completelevel.active= true;
-				// This case stores the value without calling Save, so it depends on a later save
-				// to persist.
 				PlayerPrefs.SetInt("levelcomplited",5);
-				
+				PlayerPrefs.Save();
 			}
 				break;
 		}
@@ -393,8 +391,8 @@ public class board : MonoBehaviour {
 					Destroy (target.gameObject);
 				}
 				completelevel.active= true;
-				// Also stored without an explicit Save.
 				PlayerPrefs.SetInt("levelcomplited",10);
+				PlayerPrefs.Save();
 			}
 				break;
 		}

@@ -32,7 +32,7 @@ public class bulletdestroy : MonoBehaviour {
 				dam.GetComponent<RawImage> ().enabled = true;
 				// Random alpha makes each flash a different strength.
 				dam.GetComponent<RawImage> ().color = new Color (1, 1, 1, Random.Range (0.333333f, 0.745098f));
-				StartCoroutine ("delay1");
+				dam.GetComponent<RawImage> ().StartCoroutine (delay1 ());
 			}
 			var vo = GameObject.Find ("Scrollbar");
 			if(vo){
@@ -44,8 +44,8 @@ public class bulletdestroy : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Hides the flash after half a second. The bullet is destroyed two seconds after it spawns, so
-	/// this coroutine finishes before that.
+	/// Hides the flash after half a second. It runs on the Damage image, since the bullet is destroyed
+	/// two seconds after it spawns and may go before the half second is over.
 	/// </summary>
 	IEnumerator delay1(){
 		yield return new WaitForSeconds (0.5f);

@@ -10,7 +10,7 @@ public class foloowbullet : MonoBehaviour
 
 	void SomeFunction()
 	{
-	Transform currentPipe = Instantiate(projectile, transform.position,transform.rotation) as Transform;
+	Transform currentPipe = (Instantiate(projectile, transform.position,transform.rotation) as Rigidbody).transform;
 			toFollow =currentPipe;
 			canFollow = true; 
 	}

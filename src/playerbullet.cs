@@ -40,7 +40,7 @@ public class playerbullet : MonoBehaviour
 			pos.y = 20;
 			Destroy(col.gameObject);
 			transform.position = pos;
-			Instantiate(DeadAnim,transform.position,Quaternion.Euler(transform.rotation.x-90,transform.rotation.y,transform.rotation.z));
+			Instantiate(DeadAnim,transform.position,Quaternion.Euler(transform.eulerAngles.x-90,transform.eulerAngles.y,transform.eulerAngles.z));
 			helli = 0;
 			}
 		}

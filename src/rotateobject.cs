@@ -44,7 +44,9 @@ public class rotateobject : MonoBehaviour
 		{
 			if(Input.GetTouch(0).phase == TouchPhase.Moved)
 			{
-				if(!myRect.Contains(e.mousePosition) && !myRect1.Contains(e1.mousePosition))
+				// Event.current is null outside OnGUI: the touch in GUI coordinates, y from the top.
+				Vector2 guiPos = new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y);
+				if(!myRect.Contains(guiPos) && !myRect1.Contains(guiPos))
 				{
 					Touch touch = Input.GetTouch(0);
 					// On level 0, the first drag hides the indicator and aim images.

@@ -107,7 +107,14 @@ public class JobTests
 		Assert.Equal(0.95f, Game.Find<Scrollbar>("Scrollbar").size, 3);
 		Game.Wait(0.5f);
 		Assert.False(Game.Find<RawImage>("Damage").enabled);
-		for (int i = 0; i < 18; i++) Game.Shot();
+		// A bullet that hits late in its two-second life still lets the flash end.
+		var late = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("EnemyBullet"), new Vector3(0, 0, 0), Quaternion.identity);
+		Game.Wait(1.7f);
+		late.SendMessage("OnTriggerEnter", Game.Find("Player").collider);
+		Game.Wait(0.5f);
+		Assert.False(late);
+		Assert.False(Game.Find<RawImage>("Damage").enabled);
+		for (int i = 0; i < 17; i++) Game.Shot();
 		Assert.Equal("5", Text("Health"));
 		Assert.False(On("GameOver"));
 		Game.Shot();
@@ -366,6 +373,9 @@ public class JobTests
 		Assert.Equal(1, death_change.killed);
 		Assert.Equal(1, change_death.killed);
 		Assert.Equal("2", Text("Killed"));
+		Game.Tap("Pause");
+		Game.Tap("RestartPause");
+		Assert.Equal("0", Text("Killed"));
 	}
 
 	[Fact]
@@ -507,8 +517,9 @@ public class JobTests
 		Game.Tap("HideBanner");
 		Game.Tap("HideBannerBottom");
 		Assert.False(top.Shown || bottom.Shown);
-		Assert.Contains("HandleInterstitialOpened", Printed(() => Game.Tap("ShowInterstitial")));
-		Assert.Contains("HandleInterstitialOpened", Printed(() => Game.Tap("ShowInterstitialVideo")));
+		// Each interstitial shows once and is requested again when closed.
+		foreach (string ad in new[] { "ShowInterstitial", "ShowInterstitialVideo", "ShowInterstitial", "ShowInterstitialVideo" })
+			Assert.Contains("HandleInterstitialOpened", Printed(() => Game.Tap(ad)));
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the ad SDK (GoogleMobileAds.Api): no ad network is reached. LoadAd marks an ad loaded and
-// raises AdLoaded; a banner's Show/Hide set whether it is shown; an interstitial's Show raises AdOpened.
+// raises AdLoaded; a banner's Show/Hide set whether it is shown; an interstitial is shown once: Show
+// raises AdOpened, the player closes it at once (AdClosing, AdClosed) and it is no longer loaded.
 using System;
 using System.Collections.Generic;
 
@@ -43,7 +44,7 @@ namespace GoogleMobileAds.Api
 	public abstract class Ad
 	{
 		public readonly string AdUnitId;
-		public AdRequest Request { get; private set; }
+		public AdRequest Request { get; protected set; }
 		public event EventHandler<EventArgs> AdLoaded, AdOpened, AdClosing, AdClosed, AdLeftApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> AdFailedToLoad;
 
@@ -56,6 +57,11 @@ namespace GoogleMobileAds.Api
 			AdLoaded?.Invoke(this, EventArgs.Empty);
 		}
 		protected void Opened() { AdOpened?.Invoke(this, EventArgs.Empty); }
+		protected void Closed()
+		{
+			AdClosing?.Invoke(this, EventArgs.Empty);
+			AdClosed?.Invoke(this, EventArgs.Empty);
+		}
 	}
 
 	public class BannerView : Ad
@@ -77,6 +83,11 @@ namespace GoogleMobileAds.Api
 	public class InterstitialAd : Ad
 	{
 		public InterstitialAd(string adUnitId) : base(adUnitId) { }
-		public void Show() { Opened(); }
+		public void Show()
+		{
+			Request = null;
+			Opened();
+			Closed();
+		}
 	}
 }

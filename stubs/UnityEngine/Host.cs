@@ -277,14 +277,7 @@ namespace UnityEngine
 
 	public sealed class Event
 	{
-		public Vector2 mousePosition;
-		// The first touch in GUI coordinates, y from the top.
-		public static Event current
-		{
-			get {
-				Vector2 p = Input.touchCount > 0 ? Input.GetTouch(0).position : new Vector2(0, 0);
-				return new Event { mousePosition = new Vector2(p.x, Screen.height - p.y) };
-			}
-		}
+		// Set only while OnGUI runs, and nothing here has OnGUI.
+		public static Event current { get { return null; } }
 	}
 }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine.UI
 {
 	public class Text : Behaviour { public string text = ""; }
-	public class RawImage : Behaviour { public Texture texture; public Color color = new Color(1, 1, 1, 1); }
+	public class RawImage : MonoBehaviour { public Texture texture; public Color color = new Color(1, 1, 1, 1); }
 	public class Scrollbar : Behaviour { public float size = 1; }
 
 	public class Button : Behaviour
