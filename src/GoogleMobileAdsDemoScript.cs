@@ -198,8 +198,8 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         }
     }
     /// <summary>
-    /// All handlers below only print. Both banners share the first six and both interstitials share
-    /// the rest.
+    /// All handlers below print, and the interstitial closed handler requests that ad again. Both
+    /// banners share the first six and both interstitials share the rest.
     /// </summary>
     public void HandleAdLoaded(object sender, EventArgs args)
     {
