@@ -35,10 +35,10 @@ public class SpanEnemy : MonoBehaviour {
 			// Random.Range with floats includes both ends. X falls between 222.5 and 400 (177.5
 			// wide) and Z between -67.9 and 252.69 (320.59 wide). Y is always 4.5. Nothing keeps
 			// two soldiers from landing on the same spot.
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
 			// Quaternion.identity gives every spawn the world-axis rotation, whatever rotation the
 			// prefab has.
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 
@@ -59,8 +59,8 @@ public class SpanEnemy : MonoBehaviour {
 
 		for (int i = 0; i < 12; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 
 		}
 		
@@ -80,8 +80,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 13; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 400f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -104,8 +104,8 @@ public class SpanEnemy : MonoBehaviour {
 		{
 			// From this level on, the X range reaches 521 instead of 400. This makes the area
 			// 298.5 wide, about 1.7 times as wide as in levels 1 to 3.
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -126,8 +126,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 14; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -147,8 +147,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 15; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -171,8 +171,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 14; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -194,8 +194,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 16; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -218,8 +218,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 15; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -243,8 +243,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 14; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -271,8 +271,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 15; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -294,8 +294,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 15; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -321,8 +321,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 14; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -347,8 +347,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 15; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		
@@ -376,8 +376,8 @@ public class SpanEnemy : MonoBehaviour {
 		
 		for (int i = 0; i < 18; i++) 
 		{
-			Vector3 ss = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
-			Instantiate(Resources.Load ("Enemy_SOldier2"), ss, Quaternion.identity);
+			Vector3 position = new Vector3(UnityEngine.Random.Range(222.5f, 521f), 4.5f, UnityEngine.Random.Range(-67.9f, 252.69f));
+			Instantiate(Resources.Load ("Enemy_SOldier2"), position, Quaternion.identity);
 			
 		}
 		

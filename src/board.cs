@@ -73,9 +73,9 @@ public class board : MonoBehaviour {
 
 		// Health bar full (size 1). Each hit in bulletdestroy takes off 0.05, so 20 hits empty it,
 		// in step with 100 health at 5 per hit.
-		var d = GameObject.Find ("Scrollbar");
-		if (d) {
-			d.GetComponent<Scrollbar> ().size = 1;
+		var scrollbar = GameObject.Find ("Scrollbar");
+		if (scrollbar) {
+			scrollbar.GetComponent<Scrollbar> ().size = 1;
 		}
 
 

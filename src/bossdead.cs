@@ -27,8 +27,8 @@ public class bossdead : MonoBehaviour {
 
 		// Throws if no object named "Sound" with soundoption exists, even for collisions that are
 		// not bullets.
-		GameObject w =  GameObject.Find("Sound");
-		soundoption su = w.GetComponent<soundoption>();
+		GameObject sound =  GameObject.Find("Sound");
+		soundoption su = sound.GetComponent<soundoption>();
 
 		if (PlayerPrefs.GetInt ("gun") == 2) {
 			if (col.gameObject.tag == "playerbullet") {

@@ -23,20 +23,20 @@ public class bulletdestroy : MonoBehaviour {
 		
 	void OnTriggerEnter(Collider col){
 		if (col.gameObject.tag == "player") {
-			var dam = GameObject.Find ("Damage");
+			var damage = GameObject.Find ("Damage");
 			Debug.Log("playe");
 			dama++;
 			health = health - 5;
 
-			if (dam) {
-				dam.GetComponent<RawImage> ().enabled = true;
+			if (damage) {
+				damage.GetComponent<RawImage> ().enabled = true;
 				// Random alpha makes each flash a different strength.
-				dam.GetComponent<RawImage> ().color = new Color (1, 1, 1, Random.Range (0.333333f, 0.745098f));
-				dam.GetComponent<RawImage> ().StartCoroutine (delay1 ());
+				damage.GetComponent<RawImage> ().color = new Color (1, 1, 1, Random.Range (0.333333f, 0.745098f));
+				damage.GetComponent<RawImage> ().StartCoroutine (delay1 ());
 			}
-			var vo = GameObject.Find ("Scrollbar");
-			if(vo){
-				vo.GetComponent<Scrollbar>().size-=(0.05f);
+			var scrollbar = GameObject.Find ("Scrollbar");
+			if(scrollbar){
+				scrollbar.GetComponent<Scrollbar>().size-=(0.05f);
 			}
 			}
 	
@@ -49,9 +49,9 @@ public class bulletdestroy : MonoBehaviour {
 	/// </summary>
 	IEnumerator delay1(){
 		yield return new WaitForSeconds (0.5f);
-		var dm = GameObject.Find ("Damage");
-		if (dm) {
-			dm.GetComponent<RawImage> ().enabled = false;
+		var damage = GameObject.Find ("Damage");
+		if (damage) {
+			damage.GetComponent<RawImage> ().enabled = false;
 		}
 	}
 }

@@ -12,11 +12,11 @@ public class enemycover : MonoBehaviour
 
 	void Update ()
 	{
-		Transform ox = GameObject.Find("Enemylk").transform;
+		Transform enemy = GameObject.Find("Enemylk").transform;
 		// Runs only while Enemylk sits on point, stepping one unit per second toward point2.
-		if(ox.transform.position == point.transform.position)
+		if(enemy.transform.position == point.transform.position)
 		{
-			ox.transform.position = Vector3.MoveTowards(transform.position,point2.position,1 * Time.deltaTime);
+			enemy.transform.position = Vector3.MoveTowards(transform.position,point2.position,1 * Time.deltaTime);
 		}
 	}	
 }

@@ -19,7 +19,7 @@ public class selectlevel : MonoBehaviour
     /// Zero-based index of the level being played, read back from the "level" preference by the
     /// restart methods.
     /// </summary>
-    private int level1;
+    private int level;
 
     /// <summary>
     /// Canvases are switched on and off directly to move between screens. Only one of chooselevel
@@ -744,7 +744,7 @@ public class selectlevel : MonoBehaviour
     {
         // Reads back the index saved when the current level began. A missing key reads as 0 and
         // restarts level 1.
-        level1 = PlayerPrefs.GetInt("level");
+        level = PlayerPrefs.GetInt("level");
 
         // Logs the cached completed count, which is not refreshed here and holds whatever value
         // Update last read.
@@ -753,7 +753,7 @@ public class selectlevel : MonoBehaviour
 
         // Each case re-spawns the level whose zero-based index is saved, then writes that same
         // index back, so "level" keeps its value. Indices outside 0 to 14 do nothing.
-        switch (level1)
+        switch (level)
 
         {
             case 0:
@@ -945,7 +945,7 @@ public class selectlevel : MonoBehaviour
     {
         // Reads the index of the level in progress so the same level can be rebuilt from the pause
         // screen.
-        level1 = PlayerPrefs.GetInt("level");
+        level = PlayerPrefs.GetInt("level");
 
         Debug.Log(levelcomplited);
 
@@ -967,7 +967,7 @@ public class selectlevel : MonoBehaviour
         // Same index-to-level mapping as restart_bt_gameover, with indices outside 0 to 14 doing
         // nothing. This path also clears enemies first and closes the pause canvas instead of the
         // game-over canvas.
-        switch (level1)
+        switch (level)
 
         {
             case 0:
