@@ -28,7 +28,6 @@ public class BTzoom : MonoBehaviour {
     public void Start()
     {
 
-        int FirstValue = PlayerPrefs.GetInt("gun");
         PlayerPrefs.Save();
         
         BuletFolowCam.enabled = false;

@@ -48,7 +48,6 @@ public class rotateobject : MonoBehaviour
 				Vector2 guiPos = new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y);
 				if(!myRect.Contains(guiPos) && !myRect1.Contains(guiPos))
 				{
-					Touch touch = Input.GetTouch(0);
 					// On level 0, the first drag hides the indicator and aim images.
 					if(PlayerPrefs.GetInt("level")==0)
 					{
@@ -93,7 +92,6 @@ public class rotateobject : MonoBehaviour
 			{
 				if(Input.GetTouch(1).phase == TouchPhase.Moved)
 				{
-					Touch touch = Input.GetTouch(1);
 					Vector2 deltaPos = Input.GetTouch(1).deltaPosition;
 					if(maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
 					{
