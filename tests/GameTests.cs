@@ -1,5 +1,5 @@
-// One test a job of shared/JOBS.md, through the scene as the example builds and plays it, then the
-// rules and branches the jobs rest on.
+// One test for each thing the game does, through the scene as the example builds and plays it, then
+// the rules and branches they rest on.
 using System;
 using System.IO;
 using System.Linq;
@@ -11,7 +11,7 @@ using Xunit;
 // The engine stand-in and the scripts keep their state in statics: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
 	// Starts the example on a prefs file of its own, holding "key=value" pairs split by spaces.
 	static string Begin(string prefs = "")
@@ -57,7 +57,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job01_LevelSelectUnlocksTheCompletedCount()
+	public void LevelSelectUnlocksTheCompletedCount()
 	{
 		Begin("levelcomplited=3");
 		for (int i = 1; i <= 15; i++) {
@@ -74,7 +74,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_TappingAnUnlockedLevelStartsIt()
+	public void TappingAnUnlockedLevelStartsIt()
 	{
 		string prefs = Begin("levelcomplited=1");
 		Assert.False(Game.Tap("Level2"));
@@ -97,7 +97,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_EnemyShotsWearHealthDownToGameOver()
+	public void EnemyShotsWearHealthDownToGameOver()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -125,7 +125,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_LevelCompletesAtItsKillThreshold()
+	public void LevelCompletesAtItsKillThreshold()
 	{
 		string prefs = Begin("levelcomplited=5");
 		Assert.True(Game.Tap("Level2"));
@@ -142,7 +142,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_LevelWaitsForItsBossesEvenPastTheKillCount()
+	public void LevelWaitsForItsBossesEvenPastTheKillCount()
 	{
 		Begin("levelcomplited=2");
 		Game.Tap("Level2");
@@ -155,7 +155,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_NextStartsTheLevelAfterTheSavedCount()
+	public void NextStartsTheLevelAfterTheSavedCount()
 	{
 		Begin("levelcomplited=2");
 		Game.Tap("Level2");
@@ -173,7 +173,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_RestartAfterGameOverReplaysTheLevel()
+	public void RestartAfterGameOverReplaysTheLevel()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -189,7 +189,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_RestartFromPauseClearsAndReplaysTheLevel()
+	public void RestartFromPauseClearsAndReplaysTheLevel()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -205,7 +205,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_HomeReloadsChooseLevelAndKeepsTheAdsHolder()
+	public void HomeReloadsChooseLevelAndKeepsTheAdsHolder()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -219,14 +219,14 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_PrivacyOpensThePolicyAddress()
+	public void PrivacyOpensThePolicyAddress()
 	{
 		Begin();
 		Assert.Contains("http://games.example/privacy_policy.php", Printed(() => Game.Tap("Privacy")));
 	}
 
 	[Fact]
-	public void Job10_ZoomWithGun0JumpsTo30AndBack()
+	public void ZoomWithGun0JumpsTo30AndBack()
 	{
 		Begin("levelcomplited=1 gun=0");
 		Game.Tap("Level1");
@@ -240,7 +240,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_ZoomWithGun2StepsThroughScopesAndWaitsForTheBullet()
+	public void ZoomWithGun2StepsThroughScopesAndWaitsForTheBullet()
 	{
 		Begin("levelcomplited=1 gun=2");
 		Game.Tap("Level1");
@@ -271,7 +271,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_DragsTurnTheView()
+	public void DragsTurnTheView()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -291,7 +291,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_FiveHitsBringTheHelicopterDown()
+	public void FiveHitsBringTheHelicopterDown()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -315,7 +315,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_TwoHitsKillABossWithItsSound()
+	public void TwoHitsKillABossWithItsSound()
 	{
 		Begin("levelcomplited=1 gun=0");
 		Game.Tap("Level1");
@@ -336,7 +336,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_Gun2KillsABossInOneHit()
+	public void Gun2KillsABossInOneHit()
 	{
 		Begin("levelcomplited=1 gun=2");
 		Game.Tap("Level1");
@@ -347,7 +347,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_SoldiersWithGun0()
+	public void SoldiersWithGun0()
 	{
 		Begin("levelcomplited=8 gun=0");
 		Game.Tap("Level8");
@@ -364,7 +364,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_SoldiersWithGun2DieInOneHitAndCount()
+	public void SoldiersWithGun2DieInOneHitAndCount()
 	{
 		Begin("levelcomplited=8 gun=2");
 		Game.Tap("Level8");
@@ -379,7 +379,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job15_EnemyAIPatrolsAndHandsOver()
+	public void EnemyAIPatrolsAndHandsOver()
 	{
 		Begin();
 		var soldier = Game.Find("Soldier").transform;
@@ -403,7 +403,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_HelicopterClimbsAndDescendsWithTurningRotors()
+	public void HelicopterClimbsAndDescendsWithTurningRotors()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -424,7 +424,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job17_FollowCameraClosesOnTheBullet()
+	public void FollowCameraClosesOnTheBullet()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -440,7 +440,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job18_DecalsWhereTheRayMeetsAPlane()
+	public void DecalsWhereTheRayMeetsAPlane()
 	{
 		Begin();
 		int before = Count("Decal(Clone)");
@@ -453,7 +453,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job19_ExplosionsAt2SecondsThenEvery3()
+	public void ExplosionsAt2SecondsThenEvery3()
 	{
 		Begin();
 		Game.Wait(1.9f);
@@ -469,7 +469,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job20_FireFlashesTheMuzzleForASecond()
+	public void FireFlashesTheMuzzleForASecond()
 	{
 		Begin("levelcomplited=1");
 		Game.Tap("Level1");
@@ -483,7 +483,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job21_SceneMoversMove()
+	public void SceneMoversMove()
 	{
 		Begin();
 		Assert.True(Game.Find("Enemylk").transform.position.z > 100);
@@ -492,7 +492,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job22_UIScalesToItsParent()
+	public void UIScalesToItsParent()
 	{
 		Begin();
 		var bg = Game.Find<RectTransform>("Background").sizeDelta;
@@ -504,7 +504,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job23_AdsAreRequestedAndShown()
+	public void AdsAreRequestedAndShown()
 	{
 		string start = Printed(() => Begin());
 		Assert.Equal(2, start.Split("HandleAdLoaded event received.").Length - 1);
@@ -523,7 +523,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job24_ProgressIsKeptAcrossAQuit()
+	public void ProgressIsKeptAcrossAQuit()
 	{
 		string prefs = Begin("levelcomplited=1");
 		Game.Tap("Level1");
