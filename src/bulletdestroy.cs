@@ -13,7 +13,7 @@ public class bulletdestroy : MonoBehaviour {
 	// Update is called once per frame
 	public static int dama;
 	void Update () {
-		// Calling this every frame just keeps pushing the 2-second lifetime destroy; the first one
+		// Calling this every frame only schedules the 2-second lifetime destroy again; the first one
 		// scheduled removes the bullet.
 		Destroy (gameObject, 2);
 	}
